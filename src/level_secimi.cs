@@ -37,9 +37,9 @@ namespace EVP
 /// This runs in Awake so the level and city are in place before any Start method in the scene runs.
 /// </summary>
 void Awake() {
-    // A negative LevelIndex places nothing and recolours nothing, but the spawner below is still
+    // A LevelIndex below 1 places nothing and recolours nothing, but the spawner below is still
     // switched on.
-    if (LevelsButton.LevelIndex >=0) {
+    if (LevelsButton.LevelIndex >0) {
          // The layout and city are both instantiated at the origin with no rotation, so the two
          // prefabs must be authored to line up there.
          Instantiate(lvl[LevelsButton.LevelIndex-1], new Vector3(0f, 0f, 0f), Quaternion.identity);

@@ -32,10 +32,12 @@ namespace EVP.Tests
             Assert.True(level.t_spawner.activeSelf);
         }
 
-        [Fact]
-        public void NegativeLevelPlacesNothingButSwitchesOnTheSpawner()
+        [Theory]
+        [InlineData(-1)]
+        [InlineData(0)]
+        public void LevelBelowOnePlacesNothingButSwitchesOnTheSpawner(int levelIndex)
         {
-            LevelsButton.LevelIndex = -1;
+            LevelsButton.LevelIndex = levelIndex;
             level_secimi level = Program.MakeScene(60);
             GameObject[] placed = Program.Wake(level);
 
