@@ -570,10 +570,10 @@ void Awake() {
 /// Sets one material's colour from four byte channels (red, green, blue, alpha), each 0-255. Every
 /// call in this class passes 255 for alpha, which is fully opaque.
 /// </summary>
-private void SetColor(Material mat, byte i1, byte i2, byte i3, byte i4) {
+private void SetColor(Material mat, byte r, byte g, byte b, byte a) {
     // The property name must match the one the material's shader reads. A material whose shader
     // uses a different colour property will not change on screen.
-    mat.SetColor("_DiffuseColor", new Color32(i1, i2, i3, i4));
+    mat.SetColor("_DiffuseColor", new Color32(r, g, b, a));
       }
   }
  }
